@@ -1,4 +1,4 @@
-// Plays the game's part: builds what ROUNDS' scene holds, loads the plugin as BepInEx does and clicks its menu's toggles.
+// Plays the game's part: builds what ROUNDS' scene holds, loads the plugin as BepInEx does (first, with --late) and clicks its menu's toggles.
 #:project ../src/ToggleEffectsMod/ToggleEffectsMod.csproj
 using System.Linq;
 using RoundsToggleEffectsMod;
@@ -6,13 +6,16 @@ using UnityEngine;
 using UnityEngine.Rendering.PostProcessing;
 using UnityEngine.UI;
 
+var late = args.Contains("--late");
+var plugin = new ToggleEffectsMod();
+if (late) plugin.Awake();
 var aberration = new ChromaticAberration();
 new PostProcessVolume { name = "Post_Main" }.profile.settings.Add(aberration);
 var screenshakers = new[] { new Screenshaker(), new Screenshaker() };
 
-new ToggleEffectsMod().Awake();
+if (!late) plugin.Awake();
 Print("loaded");
-foreach (var arg in args)
+foreach (var arg in args.Where(x => x != "--late"))
 {
     GameObject.FindObjectsOfType<Toggle>().FirstOrDefault(x => x.name == arg)?.Click();
     Print(arg);

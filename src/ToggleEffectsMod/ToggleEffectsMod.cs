@@ -25,7 +25,7 @@ namespace RoundsToggleEffectsMod
                 {
                     var volumes = GameObject.FindObjectsOfType<PostProcessVolume>();
                     var post_main = volumes.FirstOrDefault(x => x.name == "Post_Main");
-                    _chromaticAbberation = post_main.profile.GetSetting<ChromaticAberration>();
+                    _chromaticAbberation = post_main?.profile.GetSetting<ChromaticAberration>();
                 }
                 return _chromaticAbberation;
             }
@@ -36,10 +36,7 @@ namespace RoundsToggleEffectsMod
         {
             get
             {
-                if (_screenshakers == null)
-                {
-                    _screenshakers = GameObject.FindObjectsOfType<Screenshaker>().ToList();
-                }
+                _screenshakers = GameObject.FindObjectsOfType<Screenshaker>().ToList();
                 return _screenshakers;
             }
         }
@@ -67,7 +64,10 @@ namespace RoundsToggleEffectsMod
         private void OnChromaticAbberationToggled(bool value)
         {
             _disableChromaticAbberation.Value = value;
-            ChromaticAbberation.enabled.value = !value;
+            if (ChromaticAbberation != null)
+            {
+                ChromaticAbberation.enabled.value = !value;
+            }
         }
 
         private void OnScreenShakeToggled(bool value)
