@@ -36,11 +36,9 @@ namespace RoundsToggleEffectsMod
         {
             get
             {
-                _screenshakers = GameObject.FindObjectsOfType<Screenshaker>().ToList();
-                return _screenshakers;
+                return GameObject.FindObjectsOfType<Screenshaker>().ToList();
             }
         }
-        private List<Screenshaker> _screenshakers = null;
 
         public void Awake()
         {
